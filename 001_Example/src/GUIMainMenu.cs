@@ -12,6 +12,7 @@ public class GUIMainMenu : MonoBehaviour
 
     void Start()
     {
+        PlayerPrefs.SetInt("RateNumber", PlayerPrefs.GetInt("RateNumber") + 1);
         // The prompt appears only when the counter equals exactly 5 and the marker is not 8.
         // Values above 5 never trigger it.
         if(PlayerPrefs.GetInt("RateNumber") == 5 && PlayerPrefs.GetInt("WasRated") != 8)
