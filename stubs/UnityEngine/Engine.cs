@@ -255,11 +255,15 @@ namespace UnityEngine
         public float drag;
 
         /// <summary>
-        /// A force over one physics step: the velocity changes by force / mass * step.
+        /// A force over one physics step: the velocity changes by force / mass * step; a kinematic
+        /// body takes none.
         /// </summary>
         public void AddForce(Vector3 force)
         {
-            velocity = velocity + force * (Host.Step / mass);
+            if (!isKinematic)
+            {
+                velocity = velocity + force * (Host.Step / mass);
+            }
         }
 
         internal void Integrate(float step)
