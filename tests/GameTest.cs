@@ -63,6 +63,15 @@ public abstract class GameTest : IDisposable
         Play("GUIMainMenu.playButton", Toggles[picker.Split('.')[0]], picker, "GUILevel.PlayLevel " + hole, "GUIControl.KillSkyCam");
     }
 
+    /// <summary>
+    /// A hole's saved result, under the keys ballControl writes: the fewest shots and the par.
+    /// </summary>
+    protected static void SaveResult(string hole, int best, int par)
+    {
+        PlayerPrefs.SetInt(hole + "PAR", best);
+        PlayerPrefs.SetInt(hole + "actualPAR", par);
+    }
+
     protected static GameObject Find(string name)
     {
         return Host.Objects.First(go => go.name == name);

@@ -47,10 +47,8 @@ public class JobTests : GameTest
     [Fact]
     public void J3_PlaySelectTotalsTheThreeStarHolesOfEachCourse()
     {
-        PlayerPrefs.SetInt("HoleA1PAR", 2);
-        PlayerPrefs.SetInt("HoleA1actualPAR", 3);
-        PlayerPrefs.SetInt("EasyG2PAR", 1);
-        PlayerPrefs.SetInt("EasyG2actualPAR", 2);
+        SaveResult("HoleA1", 2, 3);
+        SaveResult("EasyG2", 1, 2);
         Play("GUIMainMenu.playButton");
         Assert.Contains("CoursePlayTotal: 1/81", Screen);
         Assert.Contains("CoursePlay2Total: 1/81", Screen);
@@ -90,8 +88,7 @@ public class JobTests : GameTest
     [InlineData("GUIPlaySelect.Movement", "MoveCourse.LevelOne", "EasyD1", "Model Tee", "Easy", "D")]
     public void J5_CoursePickerCountsThreeStarHolesAndOpensLevelSelect(string toggle, string picker, string hole, string title, string levelName, string series)
     {
-        PlayerPrefs.SetInt(hole + "PAR", 1);
-        PlayerPrefs.SetInt(hole + "actualPAR", 3);
+        SaveResult(hole, 1, 3);
         Play("GUIMainMenu.playButton", toggle);
         Assert.Contains("Course1: 1/9 3 Star'd", Screen);
         Assert.Contains("Course2: 0/9 3 Star'd", Screen);
@@ -108,8 +105,7 @@ public class JobTests : GameTest
         PlayerPrefs.SetString("levelSeries", "A");
         for (int hole = 1; hole <= 3; hole++)
         {
-            PlayerPrefs.SetInt("HoleA" + hole + "PAR", hole + 1);
-            PlayerPrefs.SetInt("HoleA" + hole + "actualPAR", 3);
+            SaveResult("HoleA" + hole, hole + 1, 3);
         }
         Play("scene LevelSelect");
         Assert.Contains("Title: Bay View", Screen);

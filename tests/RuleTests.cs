@@ -26,12 +26,9 @@ public class RuleTests : GameTest
     [Fact]
     public void StarTotalsCountOnlyASavedResultUnderPar()
     {
-        PlayerPrefs.SetInt("HoleB5PAR", 2);
-        PlayerPrefs.SetInt("HoleB5actualPAR", 3);
-        PlayerPrefs.SetInt("HoleC1PAR", 3);
-        PlayerPrefs.SetInt("HoleC1actualPAR", 3);
-        PlayerPrefs.SetInt("HoleD1PAR", 4);
-        PlayerPrefs.SetInt("HoleD1actualPAR", 3);
+        SaveResult("HoleB5", 2, 3);
+        SaveResult("HoleC1", 3, 3);
+        SaveResult("HoleD1", 4, 3);
         PlayerPrefs.SetInt("HoleE1actualPAR", 3);
         Play("GUIMainMenu.playButton");
         Assert.Contains("CoursePlayTotal: 1/81", Screen);
@@ -42,10 +39,8 @@ public class RuleTests : GameTest
     {
         PlayerPrefs.SetString("levelName", "Hole");
         PlayerPrefs.SetString("levelSeries", "A");
-        PlayerPrefs.SetInt("HoleA1PAR", 5);
-        PlayerPrefs.SetInt("HoleA1actualPAR", 3);
-        PlayerPrefs.SetInt("HoleA9PAR", 2);
-        PlayerPrefs.SetInt("HoleA9actualPAR", 3);
+        SaveResult("HoleA1", 5, 3);
+        SaveResult("HoleA9", 2, 3);
         Play("scene LevelSelect");
         Assert.Contains("Hole1 (disabled)", Screen);
         Assert.Contains("Hole1 [lock]", Screen);
