@@ -36,9 +36,21 @@ public static class Player
                 return true;
             case "gui":
                 GUILayout.PendingTap = rest;
+                Host.Frame();
+                if (GUILayout.PendingTap != null)
+                {
+                    GUILayout.PendingTap = null;
+                    return Say("not on screen: " + rest);
+                }
                 return true;
             case "type":
                 GUILayout.PendingText = rest;
+                Host.Frame();
+                if (GUILayout.PendingText != null)
+                {
+                    GUILayout.PendingText = null;
+                    Console.WriteLine("no text field on screen");
+                }
                 return true;
             case "ad":
                 int type = rest == "interstitial" ? AppodealAds.Unity.Api.Appodeal.INTERSTITIAL
