@@ -81,19 +81,16 @@ public static class Scenes
         Wire(level, "seriesTitleMesh", Label("Title", level.gameObject));
         Wire(level, "BlankStarSprite", new Sprite { name = "blank star" });
         Wire(level, "ButtonLock", new Sprite { name = "lock" });
-        level.levels = new Button[8];
-        level.levelSprites = new Image[8];
-        level.textLevel = new Text[8];
+        level.levels = new Button[9];
+        level.levelSprites = new Image[9];
+        level.textLevel = new Text[9];
         level.stars = new Image[27];
         for (int hole = 0; hole < 9; hole++)
         {
             GameObject button = Make("Hole" + (hole + 1), level.gameObject);
-            if (hole < 8)
-            {
-                level.levels[hole] = button.AddComponent<Button>();
-                level.levelSprites[hole] = Picture(button, "hole button");
-                level.textLevel[hole] = Label("Number" + (hole + 1), button, (hole + 1).ToString());
-            }
+            level.levels[hole] = button.AddComponent<Button>();
+            level.levelSprites[hole] = Picture(button, "hole button");
+            level.textLevel[hole] = Label("Number" + (hole + 1), button, (hole + 1).ToString());
             for (int star = hole * 3; star < hole * 3 + 3; star++)
             {
                 level.stars[star] = Picture(Make("Star" + (star + 1), button), "star");

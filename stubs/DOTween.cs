@@ -23,7 +23,7 @@ namespace DG.Tweening
     /// </summary>
     public class Tweener
     {
-        readonly Transform target;
+        internal readonly Transform target;
         readonly Func<Vector3> read;
         readonly Action<Vector3> write;
         readonly Func<Vector3, Vector3> end;
@@ -171,6 +171,14 @@ namespace DG.Tweening
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
             return new Tweener(target, () => target.localScale, v => target.localScale = v, v => endValue, duration);
+        }
+
+        /// <summary>
+        /// Stops the tweens running on that transform where they are, without their callbacks.
+        /// </summary>
+        public static int DOKill(this Transform target)
+        {
+            return DOTween.active.RemoveAll(tween => tween.target == target);
         }
     }
 }

@@ -213,6 +213,11 @@ public class JobTests : GameTest
         Assert.False(Active("PauseMenu"));
         Assert.True(Active("HUD"));
         Assert.Equal((0.4f, 0.3f), (PlayerPrefs.GetFloat("Music"), PlayerPrefs.GetFloat("SoundFX")));
+        Play("GUIControl.menuButton");
+        Assert.True(Player.Tap("GUIControl.menuButton"));
+        Host.Run(0.1f);
+        Play("GUIControl.menuButton");
+        Assert.True(Active("PauseMenu"));
         Play("GUIControl.mainMenuButton");
         Assert.Equal("LevelSelect", Host.SceneName);
     }

@@ -35,7 +35,7 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void LevelSelectLocksAHoleTwoOverParAndNeverLocksHoleNine()
+    public void LevelSelectLocksAHoleTwoOverParOrWithNoScoreHoleNineToo()
     {
         PlayerPrefs.SetString("levelName", "Hole");
         PlayerPrefs.SetString("levelSeries", "A");
@@ -46,6 +46,11 @@ public class RuleTests : GameTest
         Assert.Contains("Hole1 [lock]", Screen);
         Assert.DoesNotContain("Number1: 1", Screen);
         Assert.Equal(new[] { "star", "star", "star" }, Enumerable.Range(25, 3).Select(n => Find("Star" + n).GetComponent<UnityEngine.UI.Image>().sprite.name));
+        Assert.True(Find("Hole9").GetComponent<UnityEngine.UI.Button>().enabled);
+        PlayerPrefs.SetString("levelSeries", "B");
+        Play("scene LevelSelect");
+        Assert.Contains("Hole9 (disabled)", Screen);
+        Assert.Contains("Hole9 [lock]", Screen);
     }
 
     [Fact]

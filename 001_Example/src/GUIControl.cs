@@ -757,6 +757,7 @@ public class GUIControl : MonoBehaviour
 
 
                 menuIsActive = true;
+                inGameGO.transform.DOKill();
                 inGameGO.SetActive(true);
                 ballBG.SetActive(true);
                 inGameGO.transform.DOLocalMoveY(90, 0.1f).SetEase(Ease.InBounce);
@@ -766,8 +767,8 @@ public class GUIControl : MonoBehaviour
             {
                 ballBG.SetActive(false);
                 ballBG.transform.localPosition = new Vector3(0, -150, 0);
-                // MenuOff runs when the tween completes. It checks menuIsActive again, so
-                // reopening the menu during the slide keeps the GUI hidden.
+                // MenuOff runs when the tween completes. Reopening the menu during the slide
+                // kills the slide first, so MenuOff doesn't close the reopened menu.
                 inGameGO.transform.DOLocalMoveY(700, 0.3f).OnStepComplete(MenuOff);
                 menuIsActive = false;
                 mainCam.GetComponent<TwoXOrbitGesture>().enabled = true;

@@ -23,7 +23,7 @@ public class GUILevel : MonoBehaviour
     string levelSeries;
 
     /// <summary>
-    /// levels, levelSprites and textLevel hold one entry per hole (index 0–7 are used). stars holds
+    /// levels, levelSprites and textLevel hold one entry per hole (index 0–8 are used). stars holds
     /// three entries per hole, so hole n uses indices 3(n-1) to 3(n-1)+2, which means 27 are
     /// needed.
     /// </summary>
@@ -143,7 +143,7 @@ public class GUILevel : MonoBehaviour
             }
         }
 
-        // Holes 2 through 8 repeat the hole 1 logic with their own indices: button index n-1 and
+        // Holes 2 through 9 repeat the hole 1 logic with their own indices: button index n-1 and
         // stars 3(n-1) to 3(n-1)+2.
         if (littlePAR2 == 0)
         {
@@ -377,10 +377,12 @@ public class GUILevel : MonoBehaviour
         }
 
 
-        // Hole 9 never gets the lock sprite and never has its button disabled. Its branches only
-        // blank stars, so its button always stays clickable.
         if (littlePAR9 == 0)
         {
+            levelSprites[8].sprite = ButtonLock;
+            textLevel[8].color = new Color(255, 255, 255, 0);
+            levels[8].enabled = false;
+
             stars[24].sprite = BlankStarSprite;
             stars[25].sprite = BlankStarSprite;
             stars[26].sprite = BlankStarSprite;
@@ -398,6 +400,10 @@ public class GUILevel : MonoBehaviour
             }
             else if (littlePAR9 + 1 > actualLittlePAR9)
             {
+                levelSprites[8].sprite = ButtonLock;
+                textLevel[8].color = new Color(255, 255, 255, 0);
+                levels[8].enabled = false;
+
                 stars[24].sprite = BlankStarSprite;
                 stars[25].sprite = BlankStarSprite;
                 stars[26].sprite = BlankStarSprite;
