@@ -128,13 +128,9 @@ public class GUIControl : MonoBehaviour
         if (levelPar >= 3)
         {
             parTextMesh.text = levelPar.ToString();
-            int star;
-            int rear;
-            star = levelPar - 1;
-            rear = levelPar + 1;
-            threeStarText.text = star.ToString();
+            threeStarText.text = (levelPar - 1).ToString();
             twoStarText.text = levelPar.ToString();
-            oneStarText.text = rear.ToString();
+            oneStarText.text = (levelPar + 1).ToString();
         }
         else
         {
