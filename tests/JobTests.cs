@@ -7,12 +7,12 @@ using Xunit;
 using Ads = AppodealAds.Unity.Api.Appodeal;
 
 /// <summary>
-/// One test a job of shared/jobs.md, from its start as the player reaches it.
+/// One test a job of the game, from its start as the player reaches it.
 /// </summary>
 public class JobTests : GameTest
 {
     [Fact]
-    public void J1_MainMenuButtonsOpenPlaySelectTheirLinksAndQuit()
+    public void MainMenuButtonsOpenPlaySelectTheirLinksAndQuit()
     {
         Play("GUIMainMenu.MiniGoldTwo", "GUIMainMenu.MoreGameButton", "GUIMainMenu.RateUs", "GUIMainMenu.Facebook", "GUIMainMenu.OffGame");
         Assert.Equal(new[]
@@ -28,7 +28,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J2_FifthMainMenuStartAsksForARatingAndYesOpensTheStore()
+    public void FifthMainMenuStartAsksForARatingAndYesOpensTheStore()
     {
         for (int start = 2; start <= 4; start++)
         {
@@ -45,7 +45,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J3_PlaySelectTotalsTheThreeStarHolesOfEachCourse()
+    public void PlaySelectTotalsTheThreeStarHolesOfEachCourse()
     {
         SaveResult("HoleA1", 2, 3);
         SaveResult("EasyG2", 1, 2);
@@ -64,7 +64,7 @@ public class JobTests : GameTest
     [InlineData("GUIPlaySelect.coursePlay2", "CoursePlay2Scroll", "com.gm.course2", "Course Play 2", "Level4")]
     [InlineData("GUIPlaySelect.HoleOne", "HoleNOneScroll", "com.gm.hole", "Hole N' One", "Level2")]
     [InlineData("GUIPlaySelect.Movement", "MovementScroll", "com.gm.move", "Movement", "Level3")]
-    public void J4_CourseToggleSlidesTheColumnsOutToShowItsScrollThenBack(string toggle, string scroll, string product, string course, string level)
+    public void CourseToggleSlidesTheColumnsOutToShowItsScrollThenBack(string toggle, string scroll, string product, string course, string level)
     {
         Play("GUIMainMenu.playButton");
         Assert.True(Player.Do(toggle));
@@ -86,7 +86,7 @@ public class JobTests : GameTest
     [InlineData("GUIPlaySelect.coursePlay2", "CPTwoCourse.LevelOne", "EasyG1", "Gizmo", "Easy", "G")]
     [InlineData("GUIPlaySelect.HoleOne", "HoleOneCourse.LevelOne", "EasyA1", "Easy Go", "Easy", "A")]
     [InlineData("GUIPlaySelect.Movement", "MoveCourse.LevelOne", "EasyD1", "Model Tee", "Easy", "D")]
-    public void J5_CoursePickerCountsThreeStarHolesAndOpensLevelSelect(string toggle, string picker, string hole, string title, string levelName, string series)
+    public void CoursePickerCountsThreeStarHolesAndOpensLevelSelect(string toggle, string picker, string hole, string title, string levelName, string series)
     {
         SaveResult(hole, 1, 3);
         Play("GUIMainMenu.playButton", toggle);
@@ -98,7 +98,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J6_LevelSelectShowsLocksAndStarsAndPlayLevelOpensTheHole()
+    public void LevelSelectShowsLocksAndStarsAndPlayLevelOpensTheHole()
     {
         PlayerPrefs.SetString("LevName", "Bay View");
         PlayerPrefs.SetString("levelName", "Hole");
@@ -123,7 +123,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J7_HoleStartsWithTheFlyOverThenThePlayCameraAndHud()
+    public void HoleStartsWithTheFlyOverThenThePlayCameraAndHud()
     {
         Play("GUIMainMenu.playButton", "GUIPlaySelect.coursePlay", "CPCourse.LevelOne", "GUILevel.PlayLevel 1");
         Assert.Equal("HoleA1", Level.Instance.levName);
@@ -139,7 +139,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J8_HitButtonThenADragShootsTheBall()
+    public void HitButtonThenADragShootsTheBall()
     {
         StartHole();
         Play("GUIControl.hitButton", "drag 0 -100");
@@ -149,7 +149,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J9_ABallInTheHoleAwardsStarsAndSavesTheResult()
+    public void ABallInTheHoleAwardsStarsAndSavesTheResult()
     {
         StartHole();
         Play("GUIControl.hitButton", "drag 0 -300", "wait 2");
@@ -160,7 +160,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J10_WaterSplashesAndPutsTheBallBackWithTheShotCounted()
+    public void WaterSplashesAndPutsTheBallBackWithTheShotCounted()
     {
         StartHole();
         Play("GUIControl.hitButton");
@@ -177,7 +177,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J11_JumpBoosterPushesTheDroneAndTheBallUpward()
+    public void JumpBoosterPushesTheDroneAndTheBallUpward()
     {
         Play("GUIMainMenu.playButton", "GUIPlaySelect.coursePlay", "CPCourse.LevelOne");
         Assert.True(Player.Tap("GUILevel.PlayLevel", "1"));
@@ -189,7 +189,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J12_RetryPutsTheBallBackBeforeTheLastShotAndUsesARetry()
+    public void RetryPutsTheBallBackBeforeTheLastShotAndUsesARetry()
     {
         StartHole();
         Play("GUIControl.hitButton", "drag 0 -100", "GUIControl.retryButton");
@@ -200,7 +200,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J13_PauseMenuSetsAndSavesVolumesAndAimAndLeadsToLevelSelect()
+    public void PauseMenuSetsAndSavesVolumesAndAimAndLeadsToLevelSelect()
     {
         StartHole();
         Play("GUIControl.menuButton");
@@ -223,7 +223,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J14_AfterTheHoleNextRetryAndVideoPassMoveOn()
+    public void AfterTheHoleNextRetryAndVideoPassMoveOn()
     {
         StartHole();
         Play("GUIControl.hitButton", "drag 0 -300", "GUIControl.nextLevelButton");
@@ -247,7 +247,7 @@ public class JobTests : GameTest
     [InlineData("JumpVideo", Ads.SKIPPABLE_VIDEO, null, 10, 13)]
     [InlineData("RetryVideo", Ads.NON_SKIPPABLE_VIDEO, null, 13, 10)]
     [InlineData("JumpVideo", Ads.NON_SKIPPABLE_VIDEO, null, 10, 13)]
-    public void J15_AClosedAdMovesOnByAdTypeOrCreditsAndClosesTheStore(string adType, int ad, string hole, int retries, int jumps)
+    public void AClosedAdMovesOnByAdTypeOrCreditsAndClosesTheStore(string adType, int ad, string hole, int retries, int jumps)
     {
         StartHole();
         Level before = Level.Instance;
@@ -262,7 +262,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J16_RewardVideoCreditsThreeOrSaysSorry()
+    public void RewardVideoCreditsThreeOrSaysSorry()
     {
         StartHole();
         Play("GUIControl.RetryVid");
@@ -274,7 +274,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J17_UnpaidPurchaseGrantsNothingAndAPaidOneGrantsItsProduct()
+    public void UnpaidPurchaseGrantsNothingAndAPaidOneGrantsItsProduct()
     {
         StartHole();
         Play("GUIControl.Buy30Jumps");
@@ -286,7 +286,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J18_BallShopOpensOnItsPanelWithOwnedProductsMarkedAndExitShowsTheScreenUnderneath()
+    public void BallShopOpensOnItsPanelWithOwnedProductsMarkedAndExitShowsTheScreenUnderneath()
     {
         UserInfo.UpdateAccesoriesString("com.gm.laser2");
         StartHole();
@@ -300,7 +300,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J19_TutorialsShowAfterTheFlyOverAndButtonTapHidesThemForGood()
+    public void TutorialsShowAfterTheFlyOverAndButtonTapHidesThemForGood()
     {
         Play("GUIMainMenu.playButton", "GUIPlaySelect.coursePlay", "CPCourse.LevelOne", "GUILevel.PlayLevel 1");
         Assert.False(Active("TutContain"));
@@ -314,7 +314,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J20_WrapmodeLoopsAndPlaysItsAnimation()
+    public void WrapmodeLoopsAndPlaysItsAnimation()
     {
         StartHole();
         Assert.Equal(WrapMode.Loop, Find("Windmill").GetComponent<Animation>().wrapMode);
@@ -326,7 +326,7 @@ public class JobTests : GameTest
     [InlineData("AppLinks", "Get App Link", "GetAppLink: nobody is logged in to Facebook here", null)]
     [InlineData("AppEvents", "Log FB App Event", "Logged FB.AppEvent", "You may see results showing up at https://www.facebook.com/analytics/0")]
     [InlineData("Pay", "Call Pay", "Pay 1 x 'coins': nobody is logged in to Facebook here", null)]
-    public void J21_FacebookSampleMenuCallsTheStandInAndShowsItsAnswer(string scene, string button, string status, string log)
+    public void FacebookSampleMenuCallsTheStandInAndShowsItsAnswer(string scene, string button, string status, string log)
     {
         Play("scene " + scene, "type coins", "gui " + button);
         Assert.Contains("Status: " + status, GUILayout.Drawn);
